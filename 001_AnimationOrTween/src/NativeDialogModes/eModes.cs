@@ -1,0 +1,11 @@
+namespace NativeDialogModes
+{
+    /// <summary>
+    /// Explicit values 0 and 1.
+    /// </summary>
+    public enum eModes
+    {
+        WEBVIEW_DIALOG_MODE = 0,
+        FAST_APP_SWITCH_SHARE_DIALOG    = 1,
+    }
+}

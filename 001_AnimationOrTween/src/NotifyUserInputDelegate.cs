@@ -1,0 +1,4 @@
+/// <summary>
+/// Receives one user input event.
+/// </summary>
+public delegate void NotifyUserInputDelegate(BaseEvent pa);

@@ -1,0 +1,5 @@
+using UnityEngine;
+/// <summary>
+/// Receives the loaded AssetData.
+/// </summary>
+public delegate void loadCompleteTask(AssetData data);
