@@ -1,0 +1,6 @@
+/// <summary>
+/// A user input event passed to NotifyUserInputDelegate; no field of it is read here.
+/// </summary>
+public class BaseEvent
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The free lottery state received at login; no field of it is read here.
+/// </summary>
+public class FreeLottery
+{
+}

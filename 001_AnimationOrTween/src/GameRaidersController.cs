@@ -1,0 +1,6 @@
+/// <summary>
+/// The players' stage guides; the start only creates it.
+/// </summary>
+public class GameRaidersController : Singleton<GameRaidersController>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The main tasks; the start only creates it.
+/// </summary>
+public class MainTaskController : Singleton<MainTaskController>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The PVP shop; the start only creates it.
+/// </summary>
+public class PVPShopController : Singleton<PVPShopController>
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A pet's passive skill; no field of it is read here.
+/// </summary>
+public class PassiveSkillInfo
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A reward received at login; no field of it is read here.
+/// </summary>
+public class Reward
+{
+}

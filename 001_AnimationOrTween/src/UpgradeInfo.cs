@@ -1,0 +1,6 @@
+/// <summary>
+/// An upgrade entry received at login; no field of it is read here.
+/// </summary>
+public class UpgradeInfo
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The world chat; the start only creates it.
+/// </summary>
+public class WorldMessageController : Singleton<WorldMessageController>
+{
+}

@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine (a host, not rebuilt here): a screen rectangle.
+
+namespace UnityEngine
+{
+    /// <summary>
+    /// A rectangle by position and size.
+    /// </summary>
+    public struct Rect
+    {
+        public float x;
+        public float y;
+        public float width;
+        public float height;
+
+        public Rect(float x, float y, float width, float height)
+        {
+            this.x = x;
+            this.y = y;
+            this.width = width;
+            this.height = height;
+        }
+
+        public float yMin
+        {
+            get { return y; }
+        }
+    }
+}
