@@ -133,11 +133,11 @@ public class DungeonsControllerTests
         pc.ur_power = 4;
         Assert.Equal(-2, Check(dc, 1002));
 
-        // An activity (type 1) scales the cost: 5 * 1.5 = 7.5, rounded half away from zero to 8.
-        dc.CommDungeonsList.Add(new CommDungonesInfo { cityId = 1, type = 1, typevalue = 1.5f, hourstart = Now - 60, hourend = Now + 60 });
-        pc.ur_power = 7;
+        // An activity (type 1) scales the cost: 5 * 2.5 = 12.5, rounded half away from zero to 13.
+        dc.CommDungeonsList.Add(new CommDungonesInfo { cityId = 1, type = 1, typevalue = 2.5f, hourstart = Now - 60, hourend = Now + 60 });
+        pc.ur_power = 12;
         Assert.Equal(-2, Check(dc, 1002));
-        pc.ur_power = 8;
+        pc.ur_power = 13;
         Assert.Equal(0, Check(dc, 1002));
 
         // A special stage opens with preFloorid 0, only inside its window.

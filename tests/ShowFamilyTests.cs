@@ -30,8 +30,8 @@ public class ShowFamilyTests
     }
 
     /// <summary>
-    /// The Family02 scene: family and anchors at the origin; the camera rig's parts are not nested,
-    /// so the camera's world position is its local one.
+    /// The Family02 scene: family at the origin, anchors half a unit up; the camera rig's parts are
+    /// not nested, so the camera's world position is its local one.
     /// </summary>
     private static ShowFamily Family()
     {
@@ -40,6 +40,10 @@ public class ShowFamilyTests
         ShowFamily show = root.AddComponent<ShowFamily>();
         show.MainFamily = Child("MainFamily", root);
         show.Stance = Enumerable.Range(0, 4).Select(i => Child("Stance" + i, show.MainFamily)).ToArray();
+        foreach (GameObject anchor in show.Stance)
+        {
+            anchor.transform.position = new Vector3(0, 0.5f, 0);
+        }
         show.Camear_S = new GameObject("Camear_S");
         show.Camear_P = new GameObject("Camear_P");
         show.Camear_H = new GameObject("Camear_H");
@@ -52,6 +56,7 @@ public class ShowFamilyTests
             label.AddComponent<Renderer>();
         }
         show.prefab_DefaultEnemy = Model("Default", 1, 1, 1);
+        show.prefab_DefaultEnemy.GetComponent<PlayAnim_FX>().ScaleplateOffset = new Vector3(0, 0.25f, 0);
         root.AddComponent<ShowFamilyController>().showFamily = show;
         return show;
     }
@@ -96,11 +101,10 @@ public class ShowFamilyTests
         ShowFamily show = Family();
         show.NewTeam(new[] { 999 });
         Assert.Equal("Default", show.TeamOBJ[0].name);
-        AssertAt(0, 0, 0.5f, show.TeamOBJ[0].transform.position);
+        AssertAt(0, -0.25f, 0.5f, show.TeamOBJ[0].transform.position);
         Assert.Equal(-10, show.MyCamear.transform.localPosition.z);
         Assert.Equal(0, show.Camear_H.transform.position.y);
         Assert.Equal(Fov(0, 0.5, 1, 1 + 2) * 2, show.MyCamear.fieldOfView, 3);
-        Assert.NotNull(show.TeamOBJ[0].GetComponent<BoxCollider>());
     }
 
     [Fact]
@@ -111,7 +115,7 @@ public class ShowFamilyTests
         ShowFamily show = Family();
         show.NewTeam(new[] { 1, 2 });
         AssertAt(1, 0, 0, show.Stance[0].transform.position);
-        AssertAt(-1, 0, 0, show.Stance[1].transform.position);
+        AssertAt(-1, 0.5f, 0, show.Stance[1].transform.position);
         Assert.Equal(9, show.Camear_H.transform.position.y);
         Assert.Equal(show.Camear_Max_FOV, show.MyCamear.fieldOfView);
     }
@@ -130,8 +134,9 @@ public class ShowFamilyTests
         // A stands half its length forward; B and C step aside by their widths, halved again by the
         // height step (B: (1 + 2) / 2 * 0.5; C: (0.75 + (2 + 2) / 4) * 0.5), and C a row back.
         AssertAt(0, 0, 1, show.TeamOBJ[0].transform.position);
-        AssertAt(0.75f, 0, 0, show.TeamOBJ[1].transform.position);
-        AssertAt(-0.875f, 0, 0.5f, show.TeamOBJ[2].transform.position);
+        AssertAt(0.75f, 0.5f, 0, show.TeamOBJ[1].transform.position);
+        AssertAt(-0.875f, 0.5f, 0.5f, show.TeamOBJ[2].transform.position);
+        AssertAt(2, 4, 2, show.TeamOBJ[2].GetComponent<BoxCollider>().size);
         Assert.Equal(-10, show.MyCamear.transform.localPosition.z);
         double fit = new[] { Fov(-0.875, 0.5, 4, 2), Fov(-0.875, 0.5, 4, 4 * 1.3), Fov(0.75, 0, 2, 2), Fov(0.75, 0, 2, 2 * 1.3), Fov(0, 1, 1, 1), Fov(0, 1, 1, 1.3) }.Max();
         Assert.Equal(fit * 2, show.MyCamear.fieldOfView, 3);
