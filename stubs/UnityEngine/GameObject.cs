@@ -14,10 +14,6 @@ namespace UnityEngine
         public readonly Transform transform;
         public bool activeSelf = true;
 
-        public GameObject() : this("GameObject")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
