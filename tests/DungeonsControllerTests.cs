@@ -127,6 +127,7 @@ public class DungeonsControllerTests
         DungeonsController dc = Started();
         PlayerController pc = onApplicationLaunched.playerController;
         pc.ur_power = 5;
+        Assert.Equal(0, Check(dc, 1001));
         Assert.Equal(-1, Check(dc, 1002));
         dc.SubDungeonsList[1001].status = CLEAR;
         Assert.Equal(0, Check(dc, 1002));

@@ -75,7 +75,7 @@ public class LifecycleTests
     [Fact]
     public void LogoutDropsTheSessionControllersOnly()
     {
-        Host.Start();
+        GameObject app = Host.Start();
         onApplicationLaunched.OnLogout();
         Assert.Null(onApplicationLaunched.playerController);
         Assert.Null(onApplicationLaunched.petController);
@@ -84,6 +84,17 @@ public class LifecycleTests
         Assert.Null(onApplicationLaunched.timerController);
         Assert.NotNull(onApplicationLaunched.networkEngine);
         Assert.NotNull(onApplicationLaunched.skillController);
+
+        app.SendMessage("OnApplicationPause", true);
+        Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "prefs.json")));
+        bool finished = false;
+        onApplicationLaunched.ReadConfigCompleteFunc done = () => finished = true;
+        onApplicationLaunched.onFinish += done;
+        onApplicationLaunched.InitializeFinally();
+        onApplicationLaunched.onFinish -= done;
+        Assert.True(finished);
+        Assert.NotNull(onApplicationLaunched.playerController);
+        Assert.NotNull(onApplicationLaunched.mailController);
     }
 
     [Fact]

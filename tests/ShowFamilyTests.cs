@@ -108,16 +108,18 @@ public class ShowFamilyTests
     }
 
     [Fact]
-    public void TwoMembersOfOneHeightStandMirroredAndTheFieldOfViewIsCapped()
+    public void TwoMembersOfOneHeightStandMirroredAndTheFieldOfViewIsScaledOnce()
     {
-        Resources.assets["Model/1"] = Model("Tall A", 10, 1, 1);
-        Resources.assets["Model/2"] = Model("Tall B", 10, 1, 1);
+        Resources.assets["Model/1"] = Model("A", 1, 1, 1);
+        Resources.assets["Model/2"] = Model("B", 1, 1, 1);
         ShowFamily show = Family();
         show.NewTeam(new[] { 1, 2 });
         AssertAt(1, 0, 0, show.Stance[0].transform.position);
         AssertAt(-1, 0.5f, 0, show.Stance[1].transform.position);
-        Assert.Equal(9, show.Camear_H.transform.position.y);
-        Assert.Equal(show.Camear_Max_FOV, show.MyCamear.fieldOfView);
+        Assert.Equal(0, show.Camear_H.transform.position.y);
+        // No depth: half of twice the height plus 2, over the camera's distance to the top of the
+        // front row, (0, 1, 0) from (0, 0, -10); scaled once by MyCamear_FOV_Scale.
+        Assert.Equal(Math.Atan(3 / Math.Sqrt(101)) * 180 / Math.PI * 2 * 2, show.MyCamear.fieldOfView, 3);
     }
 
     [Fact]

@@ -238,8 +238,7 @@ public class DungeonsController
     public int isAvaliable(int subdunId, ref DungeonsUI outDunUI, ref Dungeons outDun, ref SubDungeons outSubDun)
     {
         // Starts as "previous stage not cleared". It stays -1 when the sub-stage or its stage is
-        // missing, or when a non-special sub-stage has preFloorid 0, because no sub-stage is found
-        // for that id.
+        // missing.
         int result = -1;
         //#利用体力计算
         int tmpPower = onApplicationLaunched.playerController.ur_power;
@@ -285,8 +284,8 @@ public class DungeonsController
                 //#如果前置关卡为0，为正式关卡第一关
                 tmpID = curSD.preFloorid;
 
-                // Only special stages may open a chain with preFloorid 0.
-                if (tmpID == 0 && curDun.isSpecial == 1)
+                // A preFloorid of 0 opens its chain.
+                if (tmpID == 0)
                 {
                     result = 0;
                 }

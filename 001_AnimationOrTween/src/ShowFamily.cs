@@ -414,7 +414,7 @@ public class ShowFamily : MonoBehaviour {
 			}
 			else
 			{
-				tempFOV = Mathf.Atan(tempWHSame / tempLong) * 180 / Mathf.PI * 2 * MyCamear_FOV_Scale;
+				tempFOV = Mathf.Atan(tempWHSame / tempLong) * 180 / Mathf.PI * 2;
 			}
 			
 		}
@@ -431,7 +431,6 @@ public class ShowFamily : MonoBehaviour {
 			
 		}
 		
-		// Note that in the no-depth branch MyCamear_FOV_Scale is applied a second time here.
 		tempFOV = tempFOV * MyCamear_FOV_Scale;
 		
 		if(tempFOV > Camear_Max_FOV)

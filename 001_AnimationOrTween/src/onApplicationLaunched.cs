@@ -97,8 +97,9 @@ public class onApplicationLaunched
 
     public static void OnLogout()
     {
-        // Only the session controllers are dropped; hasInit stays true, so OnPause or Dispose
-        // called before InitializeFinally runs again would use these null fields.
+        // The session controllers are dropped and hasInit is cleared, so OnPause and Dispose
+        // skip the saves until InitializeFinally creates the controllers again.
+        hasInit = false;
         timerController = null;
         playerController = null;
         petController = null;
