@@ -86,7 +86,7 @@ public class LifecycleTests
         Assert.NotNull(onApplicationLaunched.skillController);
 
         app.SendMessage("OnApplicationPause", true);
-        Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "prefs.json")));
+        Assert.False(Saved("prefs.json"));
         bool finished = false;
         onApplicationLaunched.ReadConfigCompleteFunc done = () => finished = true;
         onApplicationLaunched.onFinish += done;
