@@ -29,6 +29,13 @@ public class EnemyAITests
         }
         Assert.Equal(new[] { -1, -1, 11, 22, 11, -1, -1 }, casts);
         Assert.True(rule.beOver);
+
+        // A triggerRate of 0 adds no delay instead of rolling forever.
+        EnemyAICfg never = EnemyAICfg.createAICfgFrom(new AiIns { firstCD = 1, maxCastCnt = 1, skillId = new[] { new[] { 31, 100 } } });
+        never.beEnter = true;
+        Assert.True(System.Threading.Tasks.Task.Run(() => never.canCastSKill(ref skill)).Wait(2000));
+        Assert.True(never.canCastSKill(ref skill));
+        Assert.Equal(31, skill);
     }
 
     [Fact]

@@ -67,7 +67,7 @@ public class ShowFamilyTests
     /// </summary>
     private static double Fov(double x, double z, double height, double extent)
     {
-        double half = (Math.Abs(x + extent) * 0.5 + 2) * 768 / 1024;
+        double half = ((Math.Abs(x) + extent) * 0.5 + 2) * 768 / 1024;
         double distance = Math.Sqrt(height * height + (z + 10) * (z + 10));
         return Math.Atan(half / distance) * 180 / Math.PI * 2;
     }
@@ -146,6 +146,13 @@ public class ShowFamilyTests
         show.NewTeam(null);
         show.NewTeam(new int[0]);
         Assert.Equal(3, show.TeamOBJ.Length);
+
+        // With the family moved, each rebuild stands the same layout at the family's offset.
+        show.MainFamily.transform.position = new Vector3(0, 1, 2);
+        show.NewTeam(new[] { 3, 1, 2 });
+        show.NewTeam(new[] { 3, 1, 2 });
+        AssertAt(0.75f, 1.5f, 2, show.TeamOBJ[1].transform.position);
+        AssertAt(-0.875f, 1.5f, 2.5f, show.TeamOBJ[2].transform.position);
     }
 
     [Fact]

@@ -1051,7 +1051,7 @@ public class DungeonsController
         if (dungeons1 != null)
         {
             bool chk2 = false;
-            foreach (CommDungonesInfo cItem in this.CommDungeonsList)
+            foreach (CommDungonesInfo cItem in type == 2 ? this.CommHeavenDungList : type == 3 ? this.CommHeroDungList : this.CommDungeonsList)
             {
                 if (cItem != null && cItem.cityId == dungeons1.cityid)
                 {

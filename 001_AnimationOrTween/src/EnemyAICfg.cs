@@ -110,8 +110,8 @@ public class EnemyAICfg
         while (true)
         {
             // Adds one turn of delay per failed roll at triggerRate*10 per chance, so a low
-            // triggerRate gives longer random delays. The loop only ends if the roll can succeed.
-            if (PseudoRandom.getInstance().happen(triggerRate * 10))
+            // triggerRate gives longer random delays. A triggerRate of 0 or less adds no delay.
+            if (triggerRate <= 0 || PseudoRandom.getInstance().happen(triggerRate * 10))
             {
                 break;
             }

@@ -178,6 +178,9 @@ public class ShowFamily : MonoBehaviour {
 			//挂点修改
 			TeamOBJ[i].transform.position -= MyPlayAnim_fx[i].ScaleplateOffset;
 			TeamOBJ[i].transform.parent = Stance[i].transform;
+			// The layout below works relative to MainFamily, so each anchor starts from its
+			// relative position and a later call does not add the family's offset again.
+			Stance[i].transform.position = GetOldPos(Stance[i].transform.position);
 			
 				
 			MyPlayAnim_fx[i].GenerateCollider();
@@ -448,7 +451,7 @@ public class ShowFamily : MonoBehaviour {
 		
 		// Half of the horizontal extent from the family centre, plus a margin, then converted to a
 		// vertical extent by the screen aspect and the viewport rect.
-		float offset = Mathf.Abs(TempStance.transform.position.x - MainFamily.transform.position.x  + TempLong) * 0.5f + MyCamear_FOV_Add;
+		float offset = (Mathf.Abs(TempStance.transform.position.x - MainFamily.transform.position.x) + TempLong) * 0.5f + MyCamear_FOV_Add;
 		
 		Vector3 temppos = new Vector3(MainFamily.transform.position.x ,TempStance.Scaleplate_Height,TempStance.transform.position.z);
 		float templong = Vector3.Distance(MyCamear.transform.position,temppos);
@@ -512,12 +515,12 @@ public class ShowFamily : MonoBehaviour {
 			int nw = Screen.width / width;
 			
 			int i = 0;
-			// The TextField takes space-separated ids; int.Parse throws on any empty or
-			// non-numeric token, for example a double space.
+			// The TextField takes space-separated ids; extra spaces are skipped, and int.Parse
+			// throws on a non-numeric token.
 			str_ID = GUI.TextField(new Rect(Screen.width * 1/width, Screen.height / heigth * i + interval/2,nw * 5, Screen.height / heigth - interval),str_ID);
 			if(GUI.Button(new Rect(0, Screen.height / heigth * 0 + interval/2, nw, Screen.height / heigth - interval), "AddEnemy"))
 			{
-				string[] tempStr = str_ID.Split(' ');
+				string[] tempStr = str_ID.Split(new char[] {' '}, System.StringSplitOptions.RemoveEmptyEntries);
 				NewID = new int[tempStr.Length];
 				int tempInt = 0;
 				foreach(string sss in tempStr)

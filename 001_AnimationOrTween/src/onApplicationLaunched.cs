@@ -74,7 +74,7 @@ public class onApplicationLaunched
     public static void InitializeFinally()
     {
         // Guarded by hasInit, so the session controllers are created and onFinish is raised at
-        // most once until InitializeFull resets the flag.
+        // most once until InitializeFull or OnLogout resets the flag.
         if (!hasInit) {
             skillController = SkillController.getInstance();
             playerController = PlayerController.getInstance();
