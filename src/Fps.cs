@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /**
@@ -32,7 +31,7 @@ public class Fps : MonoBehaviour
     public virtual void OnGUI () 
     {
         // Shows 0.00 until the first interval completes.
-        GUI.Label(new Rect((float)(Screen.width * 10 / 11), (float)0, (float)100, (float)40), RuntimeServices.op_Addition(string.Empty, fps.ToString("f2")));
+        GUI.Label(new Rect(Screen.width * 10 / 11, 0, 100, 40), fps.ToString("f2"));
     }
       
     public virtual void Update() 
@@ -40,13 +39,13 @@ public class Fps : MonoBehaviour
         ++frames;
         float realtimeSinceStartup = Time.realtimeSinceStartup;
         // Until the interval has passed, frames keep accumulating and fps keeps its last value.
-        if ((double)realtimeSinceStartup <= lastInterval + (double)updateInterval) 
+        if (realtimeSinceStartup <= lastInterval + updateInterval) 
 	        return;
         // Averages over the whole window, e.g. 31 frames in 0.52 s gives about 59.6. The divisor
         // is never zero, since the check above requires elapsed time above updateInterval.
-        fps = (float)((double)frames / ((double)realtimeSinceStartup - lastInterval));
+        fps = (float)(frames / (realtimeSinceStartup - lastInterval));
         frames = 0;
-        lastInterval = (double)realtimeSinceStartup;
+        lastInterval = realtimeSinceStartup;
     }
       
     public virtual void Main()
