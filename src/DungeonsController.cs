@@ -217,9 +217,7 @@ public class DungeonsController
         if (SubDungeonsList.TryGetValue(subdunId, out sd))
         {
 
-            chk = sd.QuickPassArgs > 0 ? true : false;
-
-            chk = chk ? (sd.status == STATUS_CLEAR ? true : false) : false;
+            chk = sd.QuickPassArgs > 0 && sd.status == STATUS_CLEAR;
 
         }
 
@@ -372,8 +370,8 @@ public class DungeonsController
             int[] arrTmp = dun.lastfloorid;
             if (arrTmp != null && arrTmp.Length > 0)
             {
-                bool chk = true;
-                bool chk1 = false;
+                bool allCleared = true;
+                bool anyCleared = false;
                 SubDungeons sd = null;
                 //#Check if status of last floor is 
                 foreach (int i in arrTmp)
@@ -382,21 +380,21 @@ public class DungeonsController
                     {
                         if (sd.status != STATUS_CLEAR)
                         {
-                            if (chk) chk = false;
+                            allCleared = false;
                         }
                         else
                         {
-                            if (!chk1) chk1 = true;
+                            anyCleared = true;
                         }
                     }
                 }
-                if (chk)
+                if (allCleared)
                 {
                     dun.status = STATUS_CLEAR;//2
                 }
                 else
                 {
-                    if (chk1) dun.status = STATUS_ONGOING; //1
+                    if (anyCleared) dun.status = STATUS_ONGOING; //1
                 }
             }
         }//~foreach
@@ -510,8 +508,8 @@ public class DungeonsController
                 {
                     if (item != null)
                     {
-                        Dungeons sceName = null;
-                        if (DungeonsList.TryGetValue(item.cid, out sceName))
+                        Dungeons dungeon = null;
+                        if (DungeonsList.TryGetValue(item.cid, out dungeon))
                         {
                             foreach (DungonesInfo i in item.dt)
                             {
@@ -526,9 +524,9 @@ public class DungeonsController
                                             // With no campaign running, the entry gets drop type 0
                                             // and factor 0, but keeps the easyRead time window.
                                             if (specCam != null)
-                                                SpecDungeonsList.Add(new DungeonsUI(sceName, specCam.droptype, specCam.dropfactor, j.time_from, j.time_to));
+                                                SpecDungeonsList.Add(new DungeonsUI(dungeon, specCam.droptype, specCam.dropfactor, j.time_from, j.time_to));
                                             else
-                                                SpecDungeonsList.Add(new DungeonsUI(sceName, 0, 0, j.time_from, j.time_to));
+                                                SpecDungeonsList.Add(new DungeonsUI(dungeon, 0, 0, j.time_from, j.time_to));
                                         }
 
                                     }
@@ -576,10 +574,10 @@ public class DungeonsController
 
 
             // SubDungonesTimesList
-            SubDungeonsTimes[] sdTImes1 = response.data.SubDungeonsTimesList;
-            if (sdTImes1 != null && sdTImes1.Length > 0)
+            SubDungeonsTimes[] sdTimes = response.data.SubDungeonsTimesList;
+            if (sdTimes != null && sdTimes.Length > 0)
             {
-                foreach (var i in sdTImes1)
+                foreach (var i in sdTimes)
                 {
                     // An existing entry keeps its counts; a later response does not overwrite a
                     // sub-stage already stored.
@@ -647,7 +645,6 @@ public class DungeonsController
         else
         {
             curTimes = 0;
-            curTimes = 0;
             totalTimes = -1;
         }
 
@@ -711,8 +708,6 @@ public class DungeonsController
         DungeonsUI dunonUI = null;
         if (dungeons != null)
         {
-            int hour = AdjustLocalTime.getServerTimeNow().Hour;
-            int minute = 60 - AdjustLocalTime.getServerTimeNow().Minute;
             long dTimeSp = AdjustLocalTime.getServerUnixTimeNow();
             List<CommDungonesInfo> commDungList = null;
 
@@ -833,7 +828,7 @@ public class DungeonsController
         }
 
         //Add the first City && Sub Dungeones
-        DungeonsUI tmpInfo = addNewDungoneList(tmp, STATUS_NEW);
+        DungeonsUI tmpInfo = addNewDungoneList(tmp, 0);
         if (tmpInfo != null)
         {
             tmpList.Insert(0, tmpInfo);
@@ -1020,23 +1015,23 @@ public class DungeonsController
     {
         DungeonsUI result = null;
         long tmpTime = AdjustLocalTime.getServerUnixTimeNow();
-        Dungeons dungeons1 = null;
+        Dungeons newDungeons = null;
         if (dungeons == null)
         {
             //Get Dungeone 1
-            if (type == STATUS_NEW)
+            if (type == 0)
             {
-                DungeonsList.TryGetValue(1, out dungeons1);
+                DungeonsList.TryGetValue(1, out newDungeons);
             }
 
             if (type == 2)
             {
-                DungeonsList.TryGetValue(200, out dungeons1);
+                DungeonsList.TryGetValue(200, out newDungeons);
             }
 
             if (type == 3)
             {
-                DungeonsList.TryGetValue(300, out dungeons1);
+                DungeonsList.TryGetValue(300, out newDungeons);
             }
 
         }
@@ -1044,25 +1039,25 @@ public class DungeonsController
         {
             if (dungeons.status == STATUS_CLEAR)
             {
-                DungeonsList.TryGetValue(dungeons.nextcity, out dungeons1);
+                DungeonsList.TryGetValue(dungeons.nextcity, out newDungeons);
             }
         }
 
-        if (dungeons1 != null)
+        if (newDungeons != null)
         {
             bool chk2 = false;
             foreach (CommDungonesInfo cItem in type == 2 ? this.CommHeavenDungList : type == 3 ? this.CommHeroDungList : this.CommDungeonsList)
             {
-                if (cItem != null && cItem.cityId == dungeons1.cityid)
+                if (cItem != null && cItem.cityId == newDungeons.cityid)
                 {
                     if (tmpTime >= cItem.hourstart && tmpTime <= cItem.hourend)
                     {
-                        result = new DungeonsUI(dungeons1, cItem.type, cItem.typevalue, cItem.hourstart, cItem.hourend);
+                        result = new DungeonsUI(newDungeons, cItem.type, cItem.typevalue, cItem.hourstart, cItem.hourend);
                         result.Time = DateHelper.generateCounting(tmpTime, cItem.hourend);
                     }
                     else
                     {
-                        result = new DungeonsUI(dungeons1, -1, -1, -1, -1);
+                        result = new DungeonsUI(newDungeons, -1, -1, -1, -1);
                     }
                     chk2 = true;
                     break;
@@ -1071,7 +1066,7 @@ public class DungeonsController
 
             if (!chk2)
             {
-                result = new DungeonsUI(dungeons1, -1, -1, -1, -1);
+                result = new DungeonsUI(newDungeons, -1, -1, -1, -1);
             }
         }
 
@@ -1129,7 +1124,7 @@ public class DungeonsController
     /// </summary>
     private int getDungeonsSpecialType(SubDungeons subDun)
     {
-        int spy = -1;
+        int specialType = -1;
         Dungeons dun = null;
         if (subDun != null)
         {
@@ -1138,9 +1133,9 @@ public class DungeonsController
 
         if (dun != null)
         {
-            spy = dun.isSpecial;
+            specialType = dun.isSpecial;
         }
-        return spy;
+        return specialType;
 
     }//--func
 
