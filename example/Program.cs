@@ -1,7 +1,7 @@
 // The host's part, as Unity would do it: builds the scene objects with blank placeholder assets,
 // runs frames (Awake, Start, Update, OnGUI), types ids into the team window and clicks "AddEnemy",
-// pauses, resumes and quits, and prints what the screen would show. It calls no job of the game's
-// code: the scripts do their own work through these calls.
+// pauses, resumes and quits, and prints what the screen would show. It calls none of the game's
+// methods itself: the scripts do their own work through these calls.
 using System;
 using System.IO;
 using System.Reflection;

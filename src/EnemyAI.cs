@@ -19,8 +19,7 @@ public class EnemyAI
     /// <returns></returns>
     public static AttackParameter generateEnemyAttackCombo(int BattleType)
     {
-        AttackParameter attackPara = null;
-        attackPara = new AttackParameter(5);
+        AttackParameter attackPara = new AttackParameter(5);
         // Reset before appending, so the appends alone decide the count.
         attackPara.allComboCount = 0;
         attackPara.appendCombo(new ComboX(Property_Type.FIRE, 1f, 1));

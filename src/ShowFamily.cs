@@ -118,7 +118,6 @@ public class ShowFamily : MonoBehaviour {
 		
 		ClearAllOBJ();
 		
-		TeamID = new int[T_ID.Length];
 		// TeamID ends up as the caller's array, not a copy, so later changes to T_ID show up here.
 		TeamID = T_ID;
 		
@@ -332,12 +331,8 @@ public class ShowFamily : MonoBehaviour {
 			float Height2 = MyPlayAnim_fx[TeamID.Length-1].Scaleplate_Height;
 			
 			
-			//以家族中心位置为基准计算
-			Vector3 localTransform3 =  GetOldPos(Stance[TeamID.Length-1].transform.position);
-			
-			
 			float Oldpos_Stance_1_Temp_Z = pos_zero.z;
-			float Oldpos_Stance_1_Z = localTransform3.z;
+			float Oldpos_Stance_1_Z = localTransform.z;
 			float Oldpos_Stance_2_Temp_Z = localTransform2.z;
 			
 			
@@ -454,14 +449,13 @@ public class ShowFamily : MonoBehaviour {
 		float offset = (Mathf.Abs(TempStance.transform.position.x - MainFamily.transform.position.x) + TempLong) * 0.5f + MyCamear_FOV_Add;
 		
 		Vector3 temppos = new Vector3(MainFamily.transform.position.x ,TempStance.Scaleplate_Height,TempStance.transform.position.z);
-		float templong = Vector3.Distance(MyCamear.transform.position,temppos);
+		float distance = Vector3.Distance(MyCamear.transform.position,temppos);
 		
 		offset = offset * Screen.height / Screen.width * (1 - camera.rect.yMin);
 		
 		// A full vertical angle, 2*atan(half/dist). For example, half 1 at distance 1 gives 90
 		// degrees.
-		float tempFOV = Mathf.Atan(offset / templong) * 180 / Mathf.PI * 2;
-		return tempFOV;
+		return Mathf.Atan(offset / distance) * 180 / Mathf.PI * 2;
 	}
 	
 	private Vector3 GetNowPos(Vector3 tempPos)
@@ -523,9 +517,9 @@ public class ShowFamily : MonoBehaviour {
 				string[] tempStr = str_ID.Split(new char[] {' '}, System.StringSplitOptions.RemoveEmptyEntries);
 				NewID = new int[tempStr.Length];
 				int tempInt = 0;
-				foreach(string sss in tempStr)
+				foreach(string token in tempStr)
 				{
-					NewID[tempInt] = int.Parse(sss);
+					NewID[tempInt] = int.Parse(token);
 					tempInt++;
 				}
 				
