@@ -175,8 +175,7 @@ public class onApplicationLaunched
 			battleData.cubeWeight = Manager.St_Self.CubeWeight;
 
 
-            StageData cStage = StageManager.Instance.GenerateStageData();
-            battleData.stage = cStage;
+            battleData.stage = StageManager.Instance.GenerateStageData();
 
             battleData.assistant = TALVENODataManager.getInstance().curFriendHelper;
 
@@ -198,7 +197,7 @@ public class onApplicationLaunched
                 // Runs on a new thread at lowest priority so saving mid-battle does not stall the
                 // game loop; battleData is fully assembled before the thread starts and is not
                 // touched here afterwards.
-                Thread thread = new Thread(new ThreadStart(()=>AysncSave(battleData)));
+                Thread thread = new Thread(() => AysncSave(battleData));
                 thread.Priority = System.Threading.ThreadPriority.Lowest;
                 thread.Start();
             }
